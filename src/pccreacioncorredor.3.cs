@@ -447,9 +447,8 @@ namespace GeneXus.Programs
 				Gx_mode = sMode32;
 				AssignAttri("", false, "Gx_mode", Gx_mode);
 			}
-			// Outside display and delete the row fields are disabled. Otherwise the mode-driven
-			// state set above is kept.
-			if ( ! ( IsDsp() || IsDlt() ) )
+			// Fields stay read-only while displaying or deleting.
+			if ( IsDsp() || IsDlt() )
 			{
 				DisableAttributes0R32( ) ;
 			}
