@@ -52,8 +52,10 @@ start_on() {
     psql -h 127.0.0.1 -p "$db" -U postgres -q -c "CREATE DATABASE pcc"
     psql -h 127.0.0.1 -p "$db" -U postgres -q -d pcc -v ON_ERROR_STOP=1 -f "$root/db/schema.sql"
   fi
-  (cd "$site" && nohup fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:"$fcgi" \
-    >"$run/fastcgi.log" 2>&1 & echo $! >"$run/fastcgi.pid")
+  cd "$site"
+  nohup fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:"$fcgi" >"$run/fastcgi.log" 2>&1 &
+  echo $! >"$run/fastcgi.pid"
+  cd "$root"
   cat >"$run/nginx.conf" <<EOF
 pid $run/nginx.pid;
 error_log $run/nginx-error.log;
