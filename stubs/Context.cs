@@ -192,6 +192,8 @@ namespace GeneXus.Resources
          ["GXM_nonext"] = "No hay un registro siguiente",
          ["GXM_norectobrowse"] = "No hay registros para recorrer",
          ["GXM_keynfound"] = "No existe un registro con esa clave",
+         ["GXM_getbeforeupd"] = "Debe recuperar el registro antes de modificarlo",
+         ["GXM_getbeforedlt"] = "Debe recuperar el registro antes de eliminarlo",
          ["GXM_invalid_email_format"] = "Formato de correo electrónico no válido: {0}",
       };
 
