@@ -27,7 +27,7 @@ install_missing() {
 }
 
 build() {
-  dotnet build "$root/web/pccreacioncorredor.csproj" -c Release -nologo -v q
+  dotnet build "$root/web/pccreacioncorredor.csproj" -c Release -nologo -v q -clp:ErrorsOnly
   cp "$root/stubs/gxclient.js" "$root/web/gxclient.js"
 }
 
@@ -117,7 +117,7 @@ case "${1:-}" in
     trap 'stop_on test' EXIT
     start_on test "$root/.run/testsite" "$TEST_HTTP_PORT" "$TEST_FCGI_PORT"
     PCC_URL="http://127.0.0.1:$TEST_HTTP_PORT/" PCC_DB_PORT="$TEST_DB_PORT" \
-      dotnet test "$root/tests" -nologo -v q
+      dotnet test "$root/tests" -nologo -v q --logger "console;verbosity=normal"
     ;;
   *)
     echo "usage: $0 start|stop|test" >&2; exit 2
