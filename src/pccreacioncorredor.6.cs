@@ -35,11 +35,11 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<h1 id=\""+lblTitle_Internalname+"\" class=\"Title\">PCCreacion Corredor</h1>") ;
          GxWebStd.gx_msg_list( context, GX_msglist) ;
          context.WriteHtmlText( "<div class=\"Toolbar\">") ;
-         DrawButton( bttBtn_first_Internalname, "|<", "FIRST", bttBtn_first_Visible, 1) ;
-         DrawButton( bttBtn_previous_Internalname, "<", "PREVIOUS", bttBtn_previous_Visible, 1) ;
-         DrawButton( bttBtn_next_Internalname, ">", "NEXT", bttBtn_next_Visible, 1) ;
-         DrawButton( bttBtn_last_Internalname, ">|", "LAST", bttBtn_last_Visible, 1) ;
-         DrawButton( bttBtn_select_Internalname, "Seleccionar", "SELECT", bttBtn_select_Visible, 1) ;
+         DrawButton( bttBtn_first_Internalname, "|<", bttBtn_first_Jsonclick, bttBtn_first_Visible, 1) ;
+         DrawButton( bttBtn_previous_Internalname, "<", bttBtn_previous_Jsonclick, bttBtn_previous_Visible, 1) ;
+         DrawButton( bttBtn_next_Internalname, ">", bttBtn_next_Jsonclick, bttBtn_next_Visible, 1) ;
+         DrawButton( bttBtn_last_Internalname, ">|", bttBtn_last_Jsonclick, bttBtn_last_Visible, 1) ;
+         DrawButton( bttBtn_select_Internalname, "Seleccionar", bttBtn_select_Jsonclick, bttBtn_select_Visible, 1) ;
          context.WriteHtmlText( "</div>") ;
          TempTags = "  onfocus=\"gx.evt.onfocus(this, 23,'',false,'',0)\"";
          DrawEdit( "Id", edtCrearCorredorId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A310CrearCorredorId), 10, 0, ",", "")), edtCrearCorredorId_Enabled, 10, "right", TempTags+" onchange=\"gx.num.valid_integer(this,'.');gx.evt.onchange(this, event)\"  onblur=\"gx.evt.onblur(this,23);\"") ;
@@ -57,19 +57,19 @@ namespace GeneXus.Programs {
          Gridpccreacioncorredor_documentoContainer.AddObjectProperty("Titles", new String[] {"Id","Tipo","Ruta","S3"});
          gxdraw_Gridpccreacioncorredor_documento( ) ;
          context.WriteHtmlText( "<div class=\"Actions\">") ;
-         DrawButton( bttBtn_enter_Internalname, "Confirmar", "ENTER", bttBtn_enter_Visible, bttBtn_enter_Enabled) ;
-         DrawButton( bttBtn_cancel_Internalname, "Cancelar", "CANCEL", bttBtn_cancel_Visible, 1) ;
-         DrawButton( bttBtn_delete_Internalname, "Eliminar", "DELETE", bttBtn_delete_Visible, bttBtn_delete_Enabled) ;
+         DrawButton( bttBtn_enter_Internalname, "Confirmar", bttBtn_enter_Jsonclick, bttBtn_enter_Visible, bttBtn_enter_Enabled) ;
+         DrawButton( bttBtn_cancel_Internalname, "Cancelar", bttBtn_cancel_Jsonclick, bttBtn_cancel_Visible, 1) ;
+         DrawButton( bttBtn_delete_Internalname, "Eliminar", bttBtn_delete_Jsonclick, bttBtn_delete_Visible, bttBtn_delete_Enabled) ;
          context.WriteHtmlText( "</div></div>") ;
       }
 
       protected void DrawButton( String sCtrlName ,
                                  String sCaption ,
-                                 String sEvent ,
+                                 String sJsonclick ,
                                  int nVisible ,
                                  int nEnabled )
       {
-         context.WriteHtmlText( "<input type=\"button\" id=\""+sCtrlName+"\" name=\""+sCtrlName+"\" value=\""+HttpUtility.HtmlAttributeEncode( sCaption)+"\" class=\"Button\""+((nVisible==0) ? " style=\"display:none\"" : "")+((nEnabled==0) ? " disabled" : "")+" onclick=\"gx.evt.execEvt('"+sEvent+"', this)\"/>") ;
+         context.WriteHtmlText( "<input type=\"button\" id=\""+sCtrlName+"\" name=\""+sCtrlName+"\" value=\""+HttpUtility.HtmlAttributeEncode( sCaption)+"\" class=\"Button\""+((nVisible==0) ? " style=\"display:none\"" : "")+((nEnabled==0) ? " disabled" : "")+" onclick=\""+sJsonclick+"\"/>") ;
       }
 
       /// <summary>
@@ -136,6 +136,14 @@ namespace GeneXus.Programs {
          bttBtn_delete_Internalname = "BTN_DELETE";
          subGridpccreacioncorredor_sistema_Internalname = "GRIDPCCREACIONCORREDOR_SISTEMA";
          subGridpccreacioncorredor_documento_Internalname = "GRIDPCCREACIONCORREDOR_DOCUMENTO";
+         bttBtn_first_Jsonclick = "gx.evt.execEvt('FIRST', this)";
+         bttBtn_previous_Jsonclick = "gx.evt.execEvt('PREVIOUS', this)";
+         bttBtn_next_Jsonclick = "gx.evt.execEvt('NEXT', this)";
+         bttBtn_last_Jsonclick = "gx.evt.execEvt('LAST', this)";
+         bttBtn_enter_Jsonclick = "gx.evt.execEvt('ENTER', this)";
+         bttBtn_cancel_Jsonclick = "gx.evt.execEvt('CANCEL', this)";
+         bttBtn_delete_Jsonclick = "gx.evt.execEvt('DELETE', this)";
+         bttBtn_select_Jsonclick = "gx.popup.open('gx00r0.aspx', '"+edtCrearCorredorId_Internalname+"')";
          bttBtn_first_Visible = 1;
          bttBtn_previous_Visible = 1;
          bttBtn_next_Visible = 1;

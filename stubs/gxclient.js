@@ -1,8 +1,8 @@
 // Stands in for the runtime library's client script that the generated page (pccreacioncorredor.aspx) calls.
-// Only the members the page's HTML calls: gx.evt.*, gx.fn.*, gx.num.valid_integer, gx.date.valid_date.
+// Only the members the pages' HTML calls: gx.evt.*, gx.fn.*, gx.popup.*, gx.num.valid_integer, gx.date.valid_date.
 var gx = (function () {
   'use strict';
-  var meta = {}, seen = new WeakMap(), grids = {}, pending = {};
+  var meta = {}, target = null, seen = new WeakMap(), grids = {}, pending = {};
   var byName = function (n) { return Array.prototype.slice.call(document.getElementsByName(n)); };
   var $ = function (n) { return document.getElementById(n) || byName(n)[0]; };
   var form = function () { return document.getElementById('MAINFORM') || document.forms[0]; };
@@ -180,7 +180,6 @@ var gx = (function () {
       execEvt: function (name) {
         name = String(name || '').replace(/\.$/, '');
         if (name === 'CANCEL') { location.assign(location.pathname + location.search); return; }
-        if (name === 'SELECT') return;
         var f = form(), h = byName('_EventName')[0];
         if (!h) { h = document.createElement('input'); h.type = 'hidden'; h.name = h.id = '_EventName'; f.appendChild(h); }
         h.value = name;
@@ -194,6 +193,11 @@ var gx = (function () {
         if (el.name) el.value = cv;
         byName(nm).forEach(function (h) { if (h !== el && h.type === 'hidden') h.value = el.checked ? cv : uv; });
       }
+    },
+    popup: {                                 // a selection list in a pop-up returns its pick to the control that opened it
+      open: function (url, ctrl) { target = ctrl; window.open(url, 'gxselect', 'width=640,height=480'); },
+      select: function (v) { if (window.opener && window.opener.gx) window.opener.gx.popup.pick(v); window.close(); },
+      pick: function (v) { var e = $(target); if (e) { e.value = v; seen.delete(e); gx.evt.onblur(e); } }
     },
     num: { valid_integer: function (el) { return flag(el, /^\s*-?\d*\s*$/.test(el.value), 'Número entero no válido'); } },
     date: { valid_date: function (el) { return flag(el, dateOk(el.value), 'Fecha no válida (dd/mm/aa hh:mm:ss)'); } }
