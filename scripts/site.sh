@@ -116,8 +116,15 @@ case "${1:-}" in
     sed -i "s/\(key=\"Connection-Default-Port\" *value=\"\)[0-9]*/\1$TEST_DB_PORT/" "$root/.run/testsite/web.config"
     trap 'stop_on test' EXIT
     start_on test "$root/.run/testsite" "$TEST_HTTP_PORT" "$TEST_FCGI_PORT"
+    set +e
     PCC_URL="http://127.0.0.1:$TEST_HTTP_PORT/" PCC_DB_PORT="$TEST_DB_PORT" \
-      dotnet test "$root/tests" -nologo -v q --logger "console;verbosity=normal"
+      dotnet test "$root/tests" -nologo -v q --logger "console;verbosity=normal" | tee "$root/.run/tests.log"
+    rc=${PIPESTATUS[0]}
+    set -e
+    passed=$(sed -n 's/^ *Passed: *\([0-9]*\)$/\1/p' "$root/.run/tests.log")
+    failed=$(sed -n 's/^ *Failed: *\([0-9]*\)$/\1/p' "$root/.run/tests.log")
+    echo "tests: ${passed:-0} passed, ${failed:-0} failed"
+    exit "$rc"
     ;;
   *)
     echo "usage: $0 start|stop|test" >&2; exit 2
