@@ -10,6 +10,7 @@ namespace GeneXus.Programs {
       public override void RenderHtmlHeaders( )
       {
          context.WriteHtmlText( "<title>PCCreacion Corredor</title>") ;
+         context.WriteHtmlText( Form.Meta.ToHtml( )) ;
       }
 
       public override void RenderHtmlOpenForm( )

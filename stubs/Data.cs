@@ -1,7 +1,6 @@
 // Stands in for the runtime library that the generated files in src/ call: data stores and cursors
 // over PostgreSQL (Npgsql), one connection and transaction per data store of a request context.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
@@ -24,12 +23,10 @@ namespace GeneXus.Data
       SmartCacheProvider SmartCacheProvider { get; }
    }
 
-   /// <summary>Records when each table was last changed through this process.</summary>
+   /// <summary>Told when a table changes; no query results are cached here, so there is nothing to drop.</summary>
    public class SmartCacheProvider
    {
-      static readonly ConcurrentDictionary<string, DateTime> updated = new ConcurrentDictionary<string, DateTime>();
-      public void SetUpdated( string table) => updated[table] = DateTime.UtcNow;
-      public static DateTime LastUpdate( string table) => updated.TryGetValue(table, out DateTime t) ? t : DateTime.MinValue;
+      public void SetUpdated( string table) { }
    }
 
    /// <summary>

@@ -37,7 +37,6 @@ namespace GeneXus.WebControls
          var item = new[] { value ?? "", description ?? "" };
          if (index > 0 && index <= Items.Count) Items.Insert(index - 1, item); else Items.Add(item);
       }
-      public void removeAllItems( ) => Items.Clear();
    }
 
    public class GXWebForm
