@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
 
       protected void sendrow_1( )
       {
-         nGXsfl_1_idx = (int)(nGXsfl_1_idx+1);
+         nGXsfl_1_idx = nGXsfl_1_idx+1;
          sGXsfl_1_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_1_idx), 4, 0), 4, "0");
          context.WriteHtmlText( "<tr id=\"Grid1ContainerRow_"+sGXsfl_1_idx+"\"><td><a href=\"#\" onclick=\"gx.popup.select('"+StringUtil.LTrimStr( (decimal)(A310CrearCorredorId), 10, 0)+"');return false;\">Seleccionar</a></td>") ;
          context.WriteHtmlText( "<td>"+StringUtil.LTrimStr( (decimal)(A310CrearCorredorId), 10, 0)+"</td><td>"+context.localUtil.TToC( A311CreacionCorredorFecha, 10, 12, 0, 3, "/", ":", " ")+"</td><td>"+HttpUtility.HtmlEncode( A312CreacionCorredorCorreo)+"</td></tr>") ;

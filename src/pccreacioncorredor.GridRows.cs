@@ -72,10 +72,10 @@ namespace GeneXus.Programs {
          ROClassString = "Attribute";
          // The display picture allows 10 digits, which matches the 0..9999999999 range that
          // ReadRow0R31 accepts for the id.
-         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {(string)edtCreacionCorredorSistemaId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A320CreacionCorredorSistemaId), 10, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A320CreacionCorredorSistemaId), "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,'.');;gx.evt.onchange(this, event)\"  onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(this,55);\"",""+"'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaId_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaId_Enabled,(short)1,"number",((1==0)&&(1==1) ? 1 : (int)(StringUtil.Len( StringUtil.LTrimStr( 10, 10, 0))))==0 ? "N" : "1",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)0,true,"Id","right",false,""});
+         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {edtCreacionCorredorSistemaId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A320CreacionCorredorSistemaId), 10, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A320CreacionCorredorSistemaId), "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,'.');;gx.evt.onchange(this, event)\"  onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(this,55);\"",""+"'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaId_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaId_Enabled,(short)1,"number",((1==0)&&(1==1) ? 1 : (int)(StringUtil.Len( StringUtil.LTrimStr( 10, 10, 0))))==0 ? "N" : "1",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)0,true,"Id","right",false,""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_31_" + sGXsfl_54_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 56,'',false,'" + sGXsfl_54_idx + "',54)\"";
          ROClassString = "Attribute";
-         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {(string)edtCreacionCorredorSistemaNombre_Internalname,A321CreacionCorredorSistemaNombre,"",TempTags+" onchange=\";gx.evt.onchange(this, event)\"  onblur=\";gx.evt.onblur(this,56);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaNombre_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaNombre_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)200,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)-1,true,"Nombre","left",true,""});
+         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {edtCreacionCorredorSistemaNombre_Internalname,A321CreacionCorredorSistemaNombre,"",TempTags+" onchange=\";gx.evt.onchange(this, event)\"  onblur=\";gx.evt.onblur(this,56);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaNombre_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaNombre_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)200,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)-1,true,"Nombre","left",true,""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_31_" + sGXsfl_54_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 57,'',false,'" + sGXsfl_54_idx + "',54)\"";
          ClassString = "Attribute";
          StyleString = "";
@@ -89,7 +89,7 @@ namespace GeneXus.Programs {
          // posts. The null flag is then cleared so the checkbox always renders a value.
          A322CreacionCorredorSistemaExiste = StringUtil.StrToBool( StringUtil.BoolToStr( A322CreacionCorredorSistemaExiste));
          n322CreacionCorredorSistemaExiste = false;
-         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {(string)chkCreacionCorredorSistemaExiste_Internalname,StringUtil.BoolToStr( A322CreacionCorredorSistemaExiste),"","",(short)-1,((GXWebControl)chkCreacionCorredorSistemaExiste).Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(57, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,57);\""});
+         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {chkCreacionCorredorSistemaExiste_Internalname,StringUtil.BoolToStr( A322CreacionCorredorSistemaExiste),"","",(short)-1,chkCreacionCorredorSistemaExiste.Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(57, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,57);\""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_31_" + sGXsfl_54_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 58,'',false,'" + sGXsfl_54_idx + "',54)\"";
          ClassString = "Attribute";
          StyleString = "";
@@ -101,10 +101,10 @@ namespace GeneXus.Programs {
          chkCreacionCorredorSistemaCreacion.CheckedValue = "false";
          A323CreacionCorredorSistemaCreacion = StringUtil.StrToBool( StringUtil.BoolToStr( A323CreacionCorredorSistemaCreacion));
          n323CreacionCorredorSistemaCreacion = false;
-         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {(string)chkCreacionCorredorSistemaCreacion_Internalname,StringUtil.BoolToStr( A323CreacionCorredorSistemaCreacion),"","",(short)-1,((GXWebControl)chkCreacionCorredorSistemaCreacion).Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(58, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,58);\""});
+         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {chkCreacionCorredorSistemaCreacion_Internalname,StringUtil.BoolToStr( A323CreacionCorredorSistemaCreacion),"","",(short)-1,chkCreacionCorredorSistemaCreacion.Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(58, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,58);\""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_31_" + sGXsfl_54_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 59,'',false,'" + sGXsfl_54_idx + "',54)\"";
          ROClassString = "Attribute";
-         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {(string)edtCreacionCorredorSistemaFechaCreacion_Internalname,context.localUtil.TToC( A324CreacionCorredorSistemaFechaCreacion, 10, 12, 0, 3, "/", ":", " "),context.localUtil.Format( A324CreacionCorredorSistemaFechaCreacion, "99/99/99 99:99:99.999"),TempTags+" onchange=\"gx.date.valid_date(this, 8,'DMY',12,24,'spa',false,0);;gx.evt.onchange(this, event)\"  onblur=\"gx.date.valid_date(this, 8,'DMY',12,24,'spa',false,0);;gx.evt.onblur(this,59);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaFechaCreacion_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaFechaCreacion_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)21,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)0,true,"","right",false,""});
+         Gridpccreacioncorredor_sistemaRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {edtCreacionCorredorSistemaFechaCreacion_Internalname,context.localUtil.TToC( A324CreacionCorredorSistemaFechaCreacion, 10, 12, 0, 3, "/", ":", " "),context.localUtil.Format( A324CreacionCorredorSistemaFechaCreacion, "99/99/99 99:99:99.999"),TempTags+" onchange=\"gx.date.valid_date(this, 8,'DMY',12,24,'spa',false,0);;gx.evt.onchange(this, event)\"  onblur=\"gx.date.valid_date(this, 8,'DMY',12,24,'spa',false,0);;gx.evt.onblur(this,59);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorSistemaFechaCreacion_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorSistemaFechaCreacion_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)21,(short)0,(short)0,(short)54,(short)1,(short)-1,(short)0,true,"","right",false,""});
          // Hidden fields written between this call and the null call at the end are tied to this
          // grid row in Ajax responses. Writing them outside that bracket would detach them from
          // the row.
@@ -135,8 +135,8 @@ namespace GeneXus.Programs {
          // from the post rather than recomputing it.
          GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMAID_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtCreacionCorredorSistemaId_Enabled), 5, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMANOMBRE_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtCreacionCorredorSistemaNombre_Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMAEXISTE_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(((GXWebControl)chkCreacionCorredorSistemaExiste).Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMACREACION_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(((GXWebControl)chkCreacionCorredorSistemaCreacion).Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMAEXISTE_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(chkCreacionCorredorSistemaExiste.Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMACREACION_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(chkCreacionCorredorSistemaCreacion.Enabled), 5, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "CREACIONCORREDORSISTEMAFECHACREACION_"+sGXsfl_54_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtCreacionCorredorSistemaFechaCreacion_Enabled), 5, 0, ".", "")));
          // Closes the row bracket opened above. Only after this is the row added to the container.
          context.httpAjaxContext.ajax_sending_grid_row(null);
@@ -151,15 +151,15 @@ namespace GeneXus.Programs {
       {
          // The index is incremented before any read, so the first call reads row 1. PadL pads it
          // to four digits, for example 7 becomes "0007", to match the suffix used when sending.
-         nGXsfl_54_idx = (int)((((nGXsfl_54_idx)) + 1));
+         nGXsfl_54_idx = nGXsfl_54_idx+1;
          sGXsfl_54_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_54_idx), 4, 0), 4, "0");
          // Internal names carry the row suffix. They must be refreshed before any cgiGet on an
          // _Internalname, or the previous row's values would be read.
          SubsflControlProps_5431( ) ;
          edtCreacionCorredorSistemaId_Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMAID_"+sGXsfl_54_idx+"Enabled"), ",", "."));
          edtCreacionCorredorSistemaNombre_Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMANOMBRE_"+sGXsfl_54_idx+"Enabled"), ",", "."));
-         ((GXWebControl)chkCreacionCorredorSistemaExiste).Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMAEXISTE_"+sGXsfl_54_idx+"Enabled"), ",", "."));
-         ((GXWebControl)chkCreacionCorredorSistemaCreacion).Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMACREACION_"+sGXsfl_54_idx+"Enabled"), ",", "."));
+         chkCreacionCorredorSistemaExiste.Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMAEXISTE_"+sGXsfl_54_idx+"Enabled"), ",", "."));
+         chkCreacionCorredorSistemaCreacion.Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMACREACION_"+sGXsfl_54_idx+"Enabled"), ",", "."));
          edtCreacionCorredorSistemaFechaCreacion_Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORSISTEMAFECHACREACION_"+sGXsfl_54_idx+"Enabled"), ",", "."));
          // Ids below 0 or above 9999999999 are rejected. The error is recorded, the id is set to
          // 0, and reading continues, so the rest of the row is still loaded and every bad field in
@@ -268,7 +268,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void AddRow0R32( )
       {
-         nGXsfl_65_idx = (int)((((nGXsfl_65_idx)) + 1));
+         nGXsfl_65_idx = nGXsfl_65_idx+1;
          sGXsfl_65_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_65_idx), 4, 0), 4, "0");
          SubsflControlProps_6532( ) ;
          SendRow0R32( ) ;

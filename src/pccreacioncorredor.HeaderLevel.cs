@@ -75,7 +75,7 @@ namespace GeneXus.Programs {
                GX_FocusControl = edtCreacionCorredorFecha_Internalname;
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
-               A311CreacionCorredorFecha = (DateTime)(DateTime.MinValue);
+               A311CreacionCorredorFecha = DateTime.MinValue;
                AssignAttri("", false, "A311CreacionCorredorFecha", context.localUtil.TToC( A311CreacionCorredorFecha, 10, 12, 0, 3, "/", ":", " "));
             }
             else
@@ -789,7 +789,7 @@ namespace GeneXus.Programs {
 
       protected void InitializeNonKey0R30( )
       {
-         A311CreacionCorredorFecha = (DateTime)(DateTime.MinValue);
+         A311CreacionCorredorFecha = DateTime.MinValue;
          n311CreacionCorredorFecha = false;
          AssignAttri("", false, "A311CreacionCorredorFecha", context.localUtil.TToC( A311CreacionCorredorFecha, 10, 12, 0, 3, "/", ":", " "));
          A312CreacionCorredorCorreo = "";
@@ -801,7 +801,7 @@ namespace GeneXus.Programs {
          A315CreacionCorredorTicketId = 0;
          n315CreacionCorredorTicketId = false;
          AssignAttri("", false, "A315CreacionCorredorTicketId", StringUtil.LTrimStr( (decimal)(A315CreacionCorredorTicketId), 10, 0));
-         Z311CreacionCorredorFecha = (DateTime)(DateTime.MinValue);
+         Z311CreacionCorredorFecha = DateTime.MinValue;
          Z312CreacionCorredorCorreo = "";
          Z313CreacionCorredorManual = false;
          Z315CreacionCorredorTicketId = 0;
@@ -823,7 +823,7 @@ namespace GeneXus.Programs {
          n322CreacionCorredorSistemaExiste = false;
          A323CreacionCorredorSistemaCreacion = false;
          n323CreacionCorredorSistemaCreacion = false;
-         A324CreacionCorredorSistemaFechaCreacion = (DateTime)(DateTime.MinValue);
+         A324CreacionCorredorSistemaFechaCreacion = DateTime.MinValue;
          n324CreacionCorredorSistemaFechaCreacion = false;
          Z321CreacionCorredorSistemaNombre = "";
          Z322CreacionCorredorSistemaExiste = false;

@@ -264,7 +264,7 @@ namespace GeneXus.Programs {
          while ( nGXsfl_54_idx <= nRC_GXsfl_54 )
          {
             SendRow0R31( ) ;
-            nGXsfl_54_idx = (int)(nGXsfl_54_idx+1);
+            nGXsfl_54_idx = nGXsfl_54_idx+1;
             sGXsfl_54_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_54_idx+1), 4, 0), 4, "0");
             SubsflControlProps_5431( ) ;
          }
@@ -287,7 +287,7 @@ namespace GeneXus.Programs {
          while ( nGXsfl_65_idx <= nRC_GXsfl_65 )
          {
             SendRow0R32( ) ;
-            nGXsfl_65_idx = (int)(nGXsfl_65_idx+1);
+            nGXsfl_65_idx = nGXsfl_65_idx+1;
             sGXsfl_65_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_65_idx+1), 4, 0), 4, "0");
             SubsflControlProps_6532( ) ;
          }
@@ -442,7 +442,7 @@ namespace GeneXus.Programs {
          }
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_32_" + sGXsfl_65_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 67,'',false,'" + sGXsfl_65_idx + "',65)\"";
          ROClassString = "Attribute";
-         Gridpccreacioncorredor_documentoRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {(string)edtCreacionCorredorDocumentoId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A316CreacionCorredorDocumentoId), 10, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A316CreacionCorredorDocumentoId), "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,'.');;gx.evt.onchange(this, event)\"  onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(this,67);\"",""+"'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorDocumentoId_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorDocumentoId_Enabled,(short)1,"number",((1==0)&&(1==1) ? 1 : (int)(StringUtil.Len( StringUtil.LTrimStr( 10, 10, 0))))==0 ? "N" : "1",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)65,(short)1,(short)-1,(short)0,true,"Id","right",false,""});
+         Gridpccreacioncorredor_documentoRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {edtCreacionCorredorDocumentoId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A316CreacionCorredorDocumentoId), 10, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A316CreacionCorredorDocumentoId), "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,'.');;gx.evt.onchange(this, event)\"  onblur=\"gx.num.valid_integer( this,'.');;gx.evt.onblur(this,67);\"",""+"'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorDocumentoId_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorDocumentoId_Enabled,(short)1,"number",((1==0)&&(1==1) ? 1 : (int)(StringUtil.Len( StringUtil.LTrimStr( 10, 10, 0))))==0 ? "N" : "1",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)65,(short)1,(short)-1,(short)0,true,"Id","right",false,""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_32_" + sGXsfl_65_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 68,'',false,'" + sGXsfl_65_idx + "',65)\"";
          GXCCtl = "CREACIONCORREDORDOCUMENTOTIPO_" + sGXsfl_65_idx;
          cmbCreacionCorredorDocumentoTipo.Name = GXCCtl;
@@ -457,7 +457,7 @@ namespace GeneXus.Programs {
          Gridpccreacioncorredor_documentoRow.AddColumnProperties("combobox", 2, this.isAjaxCallMode(), new Object[] {(GXCombobox)cmbCreacionCorredorDocumentoTipo,cmbCreacionCorredorDocumentoTipo_Internalname,StringUtil.RTrim( A317CreacionCorredorDocumentoTipo),TempTags+" onchange=\"gx.evt.onchange(this, event)\" onblur=\";gx.evt.onblur(this,68);\"",cmbCreacionCorredorDocumentoTipo.Enabled});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_32_" + sGXsfl_65_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 69,'',false,'" + sGXsfl_65_idx + "',65)\"";
          ROClassString = "Attribute";
-         Gridpccreacioncorredor_documentoRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {(string)edtCreacionCorredorDocumentoRuta_Internalname,A318CreacionCorredorDocumentoRuta,"",TempTags+" onchange=\";gx.evt.onchange(this, event)\"  onblur=\";gx.evt.onblur(this,69);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorDocumentoRuta_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorDocumentoRuta_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)1024,(short)0,(short)0,(short)65,(short)1,(short)-1,(short)-1,true,"Ruta","left",true,""});
+         Gridpccreacioncorredor_documentoRow.AddColumnProperties("edit", 1, this.isAjaxCallMode(), new Object[] {edtCreacionCorredorDocumentoRuta_Internalname,A318CreacionCorredorDocumentoRuta,"",TempTags+" onchange=\";gx.evt.onchange(this, event)\"  onblur=\";gx.evt.onblur(this,69);\"","'"+""+"'"+",false,"+"''","","","","",edtCreacionCorredorDocumentoRuta_Jsonclick,(short)0,"Attribute","",ROClassString,"","",(short)-1,edtCreacionCorredorDocumentoRuta_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)1024,(short)0,(short)0,(short)65,(short)1,(short)-1,(short)-1,true,"Ruta","left",true,""});
          TempTags = " data-gxoch1=\"gx.fn.setControlValue('nIsMod_32_" + sGXsfl_65_idx + "',1);\"  onfocus=\"gx.evt.onfocus(this, 70,'',false,'" + sGXsfl_65_idx + "',65)\"";
          ClassString = "Attribute";
          StyleString = "";
@@ -469,7 +469,7 @@ namespace GeneXus.Programs {
          chkCreacionCorredorDocumentoS3.CheckedValue = "false";
          A319CreacionCorredorDocumentoS3 = StringUtil.StrToBool( StringUtil.BoolToStr( A319CreacionCorredorDocumentoS3));
          n319CreacionCorredorDocumentoS3 = false;
-         Gridpccreacioncorredor_documentoRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {(string)chkCreacionCorredorDocumentoS3_Internalname,StringUtil.BoolToStr( A319CreacionCorredorDocumentoS3),"","",(short)-1,((GXWebControl)chkCreacionCorredorDocumentoS3).Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(70, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,70);\""});
+         Gridpccreacioncorredor_documentoRow.AddColumnProperties("checkbox", 1, this.isAjaxCallMode(), new Object[] {chkCreacionCorredorDocumentoS3_Internalname,StringUtil.BoolToStr( A319CreacionCorredorDocumentoS3),"","",(short)-1,chkCreacionCorredorDocumentoS3.Enabled,"true","",StyleString,ClassString,"","",TempTags+" onclick=\"gx.fn.checkboxClick(70, this, 'true', 'false','');gx.evt.onchange(this, event);\" onblur=\";gx.evt.onblur(this,70);\""});
          context.httpAjaxContext.ajax_sending_grid_row(Gridpccreacioncorredor_documentoRow);
          send_integrity_lvl_hashes0R32( ) ;
          GXCCtl = "Z316CreacionCorredorDocumentoId_" + sGXsfl_65_idx;
@@ -487,9 +487,9 @@ namespace GeneXus.Programs {
          GXCCtl = "nIsMod_32_" + sGXsfl_65_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_32), 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTOID_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtCreacionCorredorDocumentoId_Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTOTIPO_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(((GXWebControl)cmbCreacionCorredorDocumentoTipo).Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTOTIPO_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(cmbCreacionCorredorDocumentoTipo.Enabled), 5, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTORUTA_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtCreacionCorredorDocumentoRuta_Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTOS3_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(((GXWebControl)chkCreacionCorredorDocumentoS3).Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CREACIONCORREDORDOCUMENTOS3_"+sGXsfl_65_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(chkCreacionCorredorDocumentoS3.Enabled), 5, 0, ".", "")));
          context.httpAjaxContext.ajax_sending_grid_row(null);
          Gridpccreacioncorredor_documentoContainer.AddRow(Gridpccreacioncorredor_documentoRow);
       }
@@ -501,13 +501,13 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void ReadRow0R32( )
       {
-         nGXsfl_65_idx = (int)((((nGXsfl_65_idx)) + 1));
+         nGXsfl_65_idx = nGXsfl_65_idx+1;
          sGXsfl_65_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_65_idx), 4, 0), 4, "0");
          SubsflControlProps_6532( ) ;
          edtCreacionCorredorDocumentoId_Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTOID_"+sGXsfl_65_idx+"Enabled"), ",", "."));
-         ((GXWebControl)cmbCreacionCorredorDocumentoTipo).Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTOTIPO_"+sGXsfl_65_idx+"Enabled"), ",", "."));
+         cmbCreacionCorredorDocumentoTipo.Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTOTIPO_"+sGXsfl_65_idx+"Enabled"), ",", "."));
          edtCreacionCorredorDocumentoRuta_Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTORUTA_"+sGXsfl_65_idx+"Enabled"), ",", "."));
-         ((GXWebControl)chkCreacionCorredorDocumentoS3).Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTOS3_"+sGXsfl_65_idx+"Enabled"), ",", "."));
+         chkCreacionCorredorDocumentoS3.Enabled = (int)(context.localUtil.CToN( cgiGet( "CREACIONCORREDORDOCUMENTOS3_"+sGXsfl_65_idx+"Enabled"), ",", "."));
          if ( ( ( context.localUtil.CToN( cgiGet(edtCreacionCorredorDocumentoId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet(edtCreacionCorredorDocumentoId_Internalname), ",", ".") > Convert.ToDecimal( 9999999999L )) ) )
          {
             GXCCtl = "CREACIONCORREDORDOCUMENTOID_" + sGXsfl_65_idx;

@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
          bttBtn_next_Jsonclick = "";
          bttBtn_last_Jsonclick = "";
          bttBtn_select_Jsonclick = "";
-         A311CreacionCorredorFecha = (DateTime)(DateTime.MinValue);
+         A311CreacionCorredorFecha = DateTime.MinValue;
          A312CreacionCorredorCorreo = "";
          lblTitlesistema_Jsonclick = "";
          lblTitledocumento_Jsonclick = "";
@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
          Gridpccreacioncorredor_sistemaContainer = new GXWebGrid( context);
          Gridpccreacioncorredor_sistemaColumn = new GXWebColumn();
          A321CreacionCorredorSistemaNombre = "";
-         A324CreacionCorredorSistemaFechaCreacion = (DateTime)(DateTime.MinValue);
+         A324CreacionCorredorSistemaFechaCreacion = DateTime.MinValue;
          sMode31 = "";
          sStyleString = "";
          Gridpccreacioncorredor_documentoContainer = new GXWebGrid( context);
@@ -235,7 +235,7 @@ namespace GeneXus.Programs {
          FormProcess = "";
          bodyStyle = "";
          T000R30_A310CrearCorredorId = new long[1] ;
-         ZZ311CreacionCorredorFecha = (DateTime)(DateTime.MinValue);
+         ZZ311CreacionCorredorFecha = DateTime.MinValue;
          ZZ312CreacionCorredorCorreo = "";
          // The SC3 and SOF stores are given empty buffer lists because their helpers define no
          // cursors.
