@@ -3,8 +3,8 @@ using Xunit;
 
 namespace PageTests
 {
-   /// <summary>One test a job, each driving the page as its form does.</summary>
-   public class JobTests
+   /// <summary>What the form does for its user: open, create, load, update, delete, move and select.</summary>
+   public class FormTests
    {
       [Fact]
       public void OpenShowsAnEmptyRequestInInsertMode()
