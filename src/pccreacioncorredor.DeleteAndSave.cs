@@ -664,11 +664,11 @@ namespace GeneXus.Programs {
             if ( (pr_default.getStatus(2) == 103) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_lock", new   object[]  {"PCCreacionCorredorSistema"}), "RecordIsLocked", 1, "");
-               // Status 101 means the row was removed. A difference between any Z original and the
-               // current column means it was changed. Each differing field is logged with its old
-               // and current value before the change error is raised.
                AnyError = 1;
             }
+            // Status 101 means the row was removed. A difference between any Z original and the
+            // current column means it was changed. Each differing field is logged with its old
+            // and current value before the change error is raised.
             else if ( (pr_default.getStatus(2) == 101) || ( StringUtil.StrCmp(Z321CreacionCorredorSistemaNombre, T000R4_A321CreacionCorredorSistemaNombre[0]) != 0 ) || ( Z322CreacionCorredorSistemaExiste != T000R4_A322CreacionCorredorSistemaExiste[0] ) || ( Z323CreacionCorredorSistemaCreacion != T000R4_A323CreacionCorredorSistemaCreacion[0] ) || ( Z324CreacionCorredorSistemaFechaCreacion != T000R4_A324CreacionCorredorSistemaFechaCreacion[0] ) )
             {
                if ( StringUtil.StrCmp(Z321CreacionCorredorSistemaNombre, T000R4_A321CreacionCorredorSistemaNombre[0]) != 0 )
